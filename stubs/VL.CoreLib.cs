@@ -214,6 +214,6 @@ namespace _CoreLibBasics_._2D.Transform
 
         public static void Translate(Stride.Core.Mathematics.Matrix Input_In, Stride.Core.Mathematics.Vector2 Translation_In, out Stride.Core.Mathematics.Matrix Output_Out) => Output_Out = Stride.Core.Mathematics.Matrix.Translation(Translation_In.X, Translation_In.Y, 0) * Input_In;
 
-        public static void UniformScale(Stride.Core.Mathematics.Matrix Input_In, float Scaling_In, out Stride.Core.Mathematics.Matrix Output_Out) => Output_Out = Stride.Core.Mathematics.Matrix.Scaling(Scaling_In, Scaling_In, 1) * Input_In;
+        public static void UniformScale(Stride.Core.Mathematics.Matrix Input_In, float Scaling_In, out Stride.Core.Mathematics.Matrix Output_Out) => Scale(Input_In, new Stride.Core.Mathematics.Vector2(Scaling_In), out Output_Out);
     }
 }
