@@ -23,11 +23,12 @@ namespace Bilerp
                 // No v² term, as for every parallelogram: the equation is linear.
                 return WithU(-k0 / k1, h, e, f, g);
             }
-            var root = System.MathF.Sqrt(k1 * k1 - 4 * k0 * k2);
-            var first = WithU((-k1 - root) / (2 * k2), h, e, f, g);
+            // The roots are q / k2 and k0 / q; k0 / q, tried last, tends to the linear root as k2 tends to zero.
+            var q = -(k1 + System.MathF.CopySign(System.MathF.Sqrt(k1 * k1 - 4 * k0 * k2), k1)) / 2;
+            var first = WithU(q / k2, h, e, f, g);
             if (first.X >= 0 && first.X <= 1 && first.Y >= 0 && first.Y <= 1)
                 return first;
-            return WithU((-k1 + root) / (2 * k2), h, e, f, g);
+            return WithU(k0 / q, h, e, f, g);
         }
 
         private static float Cross(Vector2 x, Vector2 y) => x.X * y.Y - x.Y * y.X;

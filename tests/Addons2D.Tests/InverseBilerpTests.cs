@@ -22,6 +22,12 @@ namespace Addons2D.Tests
         public void InverseBilerp_ParallelogramIsSolvedLinearly()
         {
             AssertInverse(new Vector2(0.75f, 0.5f), new Vector2(5, 2), new Vector2(2, 1), new Vector2(6, 1), new Vector2(6, 3), new Vector2(2, 3));
+            // Fractional corners leave a v² coefficient of float rounding noise only.
+            foreach (var (a, b, c, d) in new[] {
+                (new Vector2(0.1f, 0.2f), new Vector2(1.3f, 0.2f), new Vector2(1.3f, 1.1f), new Vector2(0.1f, 1.1f)),
+                (new Vector2(-0.7f, -0.3f), new Vector2(0.9f, -0.3f), new Vector2(0.9f, 0.6f), new Vector2(-0.7f, 0.6f)),
+                (new Vector2(0.1f, 0.2f), new Vector2(1.3f, 0.2f), new Vector2(1.7f, 1.1f), new Vector2(0.5f, 1.1f)) })
+                AssertInverse(new Vector2(0.3f, 0.7f), a + (b - a) * 0.3f + (d - a) * 0.7f + (a - b + c - d) * 0.3f * 0.7f, a, b, c, d);
         }
 
         [Fact]
