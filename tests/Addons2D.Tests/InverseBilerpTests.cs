@@ -12,6 +12,8 @@ namespace Addons2D.Tests
             Assert.True(Vector2.Distance(expected, uv) < 1e-4f, $"expected {expected}, got {uv}");
         }
 
+        static Vector2 Bilerp(Vector2 a, Vector2 b, Vector2 c, Vector2 d, float u, float v) => a + (b - a) * u + (d - a) * v + (a - b + c - d) * u * v;
+
         [Fact]
         public void InverseBilerp_UnitSquareGivesThePointBack()
         {
@@ -27,7 +29,7 @@ namespace Addons2D.Tests
                 (new Vector2(0.1f, 0.2f), new Vector2(1.3f, 0.2f), new Vector2(1.3f, 1.1f), new Vector2(0.1f, 1.1f)),
                 (new Vector2(-0.7f, -0.3f), new Vector2(0.9f, -0.3f), new Vector2(0.9f, 0.6f), new Vector2(-0.7f, 0.6f)),
                 (new Vector2(0.1f, 0.2f), new Vector2(1.3f, 0.2f), new Vector2(1.7f, 1.1f), new Vector2(0.5f, 1.1f)) })
-                AssertInverse(new Vector2(0.3f, 0.7f), a + (b - a) * 0.3f + (d - a) * 0.7f + (a - b + c - d) * 0.3f * 0.7f, a, b, c, d);
+                AssertInverse(new Vector2(0.3f, 0.7f), Bilerp(a, b, c, d, 0.3f, 0.7f), a, b, c, d);
         }
 
         [Fact]
@@ -46,8 +48,7 @@ namespace Addons2D.Tests
         {
             Vector2 a = new Vector2(0, 0), b = new Vector2(4, 1), c = new Vector2(5, 5), d = new Vector2(-1, 3);
             float u = 0.3f, v = 0.6f;
-            var p = a + (b - a) * u + (d - a) * v + (a - b + c - d) * u * v;
-            AssertInverse(new Vector2(u, v), p, a, b, c, d);
+            AssertInverse(new Vector2(u, v), Bilerp(a, b, c, d, u, v), a, b, c, d);
         }
     }
 }
