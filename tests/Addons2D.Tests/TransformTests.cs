@@ -48,6 +48,11 @@ namespace Addons2D.Tests
         public void SpriteSheet_PlacesTheFramesCell()
         {
             AssertTransform(Sprite(37, 160), 0.0625f, 0.1f, -0.15625f, 0.25f);
+            // A strip of one row or one column keeps its cells on the centre line.
+            Transform.SpriteSheet(4, 8, new Vector2(1024, 128), new Vector2(128, 128), out var row);
+            AssertTransform(row, 0.125f, 1, 0.0625f, 0);
+            Transform.SpriteSheet(4, 8, new Vector2(128, 1024), new Vector2(128, 128), out var column);
+            AssertTransform(column, 1, 0.125f, 0, -0.0625f);
         }
 
         [Fact]

@@ -76,7 +76,6 @@ public static class _Operations_
         // 2 for half the span, and use 0 for the mirrored side.
         float rowOffset = __slot_CJ15XryFPNGOeiXbK8QrlQ;
         float rowDivisor = __slot_PEkGP7z4tb1QCWp2uDfN8k;
-        float rowBase = __slot_UPdiOXb6WOOMEBb6xitzZk;
         float columnOffset = __slot_HBgi6eCZ5RuNXtBleYzQc0;
         float columnDivisor = __slot_J6WpuBCCGNVM15TBoMdjQW;
         float columnBase = __slot_SCv3UoJEb1ZMYwcFwCUayH;
@@ -119,25 +118,21 @@ public static class _Operations_
         // Half the distance between the first and last cell centres, in cell units. With 10 rows:
         // (10 - 1) / 2 = 4.5.
         _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(lastRow, rowDivisor, out halfRows);
-        float negativeHalfRows;
-        _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(rowBase, halfRows, out negativeHalfRows);
-        float rowStart = 0f;
         float y;
-        // Rows map from +halfRows down to -halfRows, because row 0 is the top of the image while Y
-        // points up. With 10 rows, row 0 gives y = 4.5 and row 9 gives y = -4.5. With a single row
-        // the source range is 0..0.
-        _CoreLibBasics_.Math.Ranges.Generic._Operations_.Map<float,__AdaptiveImplementations__MebI6kYcoQiNrmuHqTF6UW>(row, rowStart, lastRow, halfRows, negativeHalfRows, out y);
+        // Rows go from +halfRows down to -halfRows, one unit a row, because row 0 is the top of the
+        // image while Y points up. With 10 rows, row 0 gives y = 4.5 and row 9 gives y = -4.5. A
+        // single row gives y = 0.
+        _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(halfRows, row, out y);
         float lastColumn;
         _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(columns, columnOffset, out lastColumn);
         float halfColumns;
         _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(lastColumn, columnDivisor, out halfColumns);
         float negativeHalfColumns;
         _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(columnBase, halfColumns, out negativeHalfColumns);
-        float columnStart = 0f;
         float x;
-        // Columns map the other way, from -halfColumns to +halfColumns. With 16 columns, column 5
-        // gives x = -7.5 + 5 = -2.5.
-        _CoreLibBasics_.Math.Ranges.Generic._Operations_.Map<float,__AdaptiveImplementations__MebI6kYcoQiNrmuHqTF6UW>(column, columnStart, lastColumn, negativeHalfColumns, halfColumns, out x);
+        // Columns go the other way, from -halfColumns up to +halfColumns. With 16 columns, column 5
+        // gives x = -7.5 + 5 = -2.5; a single column gives x = 0.
+        _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(negativeHalfColumns, column, out x);
         Stride.Core.Mathematics.Vector2 cellPosition;
         _CoreLibBasics_._2D.Vector2._Operations_.Vector_Join(x, y, out cellPosition);
         Stride.Core.Mathematics.Vector2 translation;
