@@ -7,7 +7,7 @@ namespace _VL_Addons_2D_._2D.Transform {
   [System.Serializable]
   [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 43833u, DocumentId = "MebI6kYcoQiNrmuHqTF6UW", PersistentId = "VlRXSKLUx5KSvV50ZCLTZK", Name = "BezelCorrection")]
   [VL.Core.CompilerServices.NameAttribute("BezelCorrection")]
-  [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
+  [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.BadDocumentation)]
   public sealed class BezelCorrection_VlYULLUNf8MLsV16YKRJUK : VL.Core.PatchedObject<BezelCorrection_VlYULLUNf8MLsV16YKRJUK>, System.IDisposable {
     /// <summary>
     /// Holds the last inputs, the last outputs and the inner state. Every output of Update is read
@@ -26,7 +26,7 @@ namespace _VL_Addons_2D_._2D.Transform {
     [VL.Core.CompilerServices.CreateNewAttribute]
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MebI6kYcoQiNrmuHqTF6UW", PersistentId = "JmqUVkM3xXkLJwZ4kqVLBR", Name = "Create")]
     [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
+    [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.BadDocumentation)]
     public static BezelCorrection_VlYULLUNf8MLsV16YKRJUK Create(VL.Core.NodeContext Node_Context) {
       Node_Context = Node_Context.WithDefinitionId("MebI6kYcoQiNrmuHqTF6UW", "VlRXSKLUx5KSvV50ZCLTZK");
       var Self = new BezelCorrection_VlYULLUNf8MLsV16YKRJUK(Node_Context, VL.Core.PatchedObject.NewIdentity());
@@ -36,7 +36,7 @@ namespace _VL_Addons_2D_._2D.Transform {
     [VL.Core.CompilerServices.CreateDefaultAttribute]
     [VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault")]
     [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
+    [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.BadDocumentation)]
     public static BezelCorrection_VlYULLUNf8MLsV16YKRJUK CreateDefault() {
       // A default instance is already being built on this thread, so building another would
       // recurse. The one in progress is reported and returned instead.
@@ -58,7 +58,7 @@ namespace _VL_Addons_2D_._2D.Transform {
     
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "MebI6kYcoQiNrmuHqTF6UW", PersistentId = "LkBisHVXbt7Mf9PHTQ53yB", Name = "Update")]
     [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
+    [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.BadDocumentation)]
     public BezelCorrection_VlYULLUNf8MLsV16YKRJUK Update([VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1920, 1080", false)] Stride.Core.Mathematics.Vector2 Single_Monitor_Res_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("10, 10, 10, 15", false)] Stride.Core.Mathematics.Vector4 Bezel_Size_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("4, 2", false)] Stride.Core.Mathematics.Vector2 ColsDRows_In, out Stride.Core.Mathematics.Vector2 Texture_Size_Out, out Stride.Core.Mathematics.Int2 Texture_Size__Out, out float Aspect_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Matrix> Input_Transform_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Matrix> Output_Transform_Out, out VL.Lib.Collections.Spread<Stride.Core.Mathematics.Matrix> Texture_Transform_Out) {
       var _context = this.__GetContext__();
       var result_pin_identifier = 0;
@@ -272,7 +272,7 @@ namespace _VL_Addons_2D_._2D.Transform {
       return result;
     }
     
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
+    [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.BadDocumentation)]
     public BezelCorrection_VlYULLUNf8MLsV16YKRJUK __Create__(VL.Core.NodeContext Node_Context) {
       // Throws early on deep recursion of nested node creation instead of overflowing the stack.
       System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
@@ -281,7 +281,7 @@ namespace _VL_Addons_2D_._2D.Transform {
       return Self;
     }
     
-    [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
+    [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.BadDocumentation)]
     public BezelCorrection_VlYULLUNf8MLsV16YKRJUK __CreateDefault__() {
       var result = this;
       this.__cache_D5X3BI1ngclMChqssFZ9oh = default;
@@ -318,7 +318,7 @@ namespace _VL_Addons_2D_._2D.Transform {
     /// The copy shares the cache reference instead of duplicating it. This is how the immutable
     /// paths produce a new instance cheaply.
     /// </summary>
-    public BezelCorrection_VlYULLUNf8MLsV16YKRJUK(BezelCorrection_VlYULLUNf8MLsV16YKRJUK other) : base((VL.Core.PatchedObject)other)
+    public BezelCorrection_VlYULLUNf8MLsV16YKRJUK(BezelCorrection_VlYULLUNf8MLsV16YKRJUK other) : base(other)
       {
         this.__cache_D5X3BI1ngclMChqssFZ9oh = other.__cache_D5X3BI1ngclMChqssFZ9oh;
       }
