@@ -51,29 +51,29 @@ namespace _VL_Addons_2D_
     /// </summary>
     public struct __AdaptiveImplementations__MebI6kYcoQiNrmuHqTF6UW : _CoreLibBasics_.Math.IAdaptiveOperatorMultiply<System.Single>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<System.Single>, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<System.Single>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide<System.Single>, _CoreLibBasics_.Math.IAdaptiveOperatorGreater<System.Int32>, _CoreLibBasics_.Math.IAdaptiveOperatorMultiply<global::Stride.Core.Mathematics.Vector2>, _CoreLibBasics_.Math.IAdaptiveOperatorMinus<global::Stride.Core.Mathematics.Vector2>, _CoreLibBasics_.Math.IAdaptiveOperatorPlus<global::Stride.Core.Mathematics.Vector2>, _CoreLibBasics_.Math.IAdaptiveOperatorDivide<global::Stride.Core.Mathematics.Vector2>
     {
-        public void OperatorMultiply(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorMultiply(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(Input_In, Input_2_In, out Output_Out); }
 
-        public void OperatorMinus(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorMinus(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(Input_In, Input_2_In, out Output_Out); }
 
-        public void OperatorPlus(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorPlus(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Input_In, Input_2_In, out Output_Out); }
 
-        public void OperatorDivide(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorDivide(System.Single Input_In, System.Single Input_2_In, out System.Single Output_Out) { _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(Input_In, Input_2_In, out Output_Out); }
 
-        public void OperatorGreater(System.Int32 Input_In, System.Int32 Input_2_In, out System.Boolean Result_Out) { _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(Input_In, Input_2_In, out var _temp_Result); Result_Out = _temp_Result; }
+        public void OperatorGreater(System.Int32 Input_In, System.Int32 Input_2_In, out System.Boolean Result_Out) { _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(Input_In, Input_2_In, out Result_Out); }
 
         /// <summary>
         /// Vector2 operations work per component, so Map can rescale x and y independently.
         /// </summary>
-        public void OperatorMultiply(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorMultiply(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorMultiply(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorMultiply(Input_In, Input_2_In, out Output_Out); }
 
-        public void OperatorMinus(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorMinus(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorMinus(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorMinus(Input_In, Input_2_In, out Output_Out); }
 
-        public void OperatorPlus(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorPlus(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorPlus(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorPlus(Input_In, Input_2_In, out Output_Out); }
 
         /// <summary>
         /// Division is per component, so an input range with a zero-width axis divides by zero on
         /// that axis.
         /// </summary>
-        public void OperatorDivide(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(Input_In, Input_2_In, out var _temp_Result); Output_Out = _temp_Result; }
+        public void OperatorDivide(global::Stride.Core.Mathematics.Vector2 Input_In, global::Stride.Core.Mathematics.Vector2 Input_2_In, out global::Stride.Core.Mathematics.Vector2 Output_Out) { _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(Input_In, Input_2_In, out Output_Out); }
     }
 }

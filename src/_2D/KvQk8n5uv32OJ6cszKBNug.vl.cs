@@ -28,8 +28,7 @@ namespace _VL_Addons_2D_._2D
         [ShowCategory(true)]
         public static void InverseBilerp(global::Stride.Core.Mathematics.Vector2 P_In, global::Stride.Core.Mathematics.Vector2 A_In, global::Stride.Core.Mathematics.Vector2 B_In, global::Stride.Core.Mathematics.Vector2 C_In, global::Stride.Core.Mathematics.Vector2 D_In, out global::Stride.Core.Mathematics.Vector2 Output_Out)
         {
-            var _temp_Output_Out = global::Bilerp.Bilerp.InverseBilerp(P_In, A_In, B_In, C_In, D_In);
-            Output_Out = _temp_Output_Out;
+            Output_Out = global::Bilerp.Bilerp.InverseBilerp(P_In, A_In, B_In, C_In, D_In);
         }
     }
 }
