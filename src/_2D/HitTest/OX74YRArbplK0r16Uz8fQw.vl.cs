@@ -47,12 +47,7 @@ namespace _VL_Addons_2D_._2D.HitTest
         [ShowCategory(false)]
         public static void MouseRemap(global::Stride.Core.Mathematics.Vector2 Input_In, out global::Stride.Core.Mathematics.Vector2 Output_Out)
         {
-            var a = __slot_Hv8Ziix67aSOX9UDqr3Pfy;
-            var b = __slot_JCvpwKxWd6qOKqLS2hJBtV;
-            var c = __slot_GW4HRlN3UgBOYVdx6e0poy;
-            var d = __slot_TqmoRMJRwTfPOO80skHRL5;
-            _CoreLibBasics_.Math.Ranges.Generic._Operations_.Map<global::Stride.Core.Mathematics.Vector2,global::_VL_Addons_2D_.__AdaptiveImplementations__MebI6kYcoQiNrmuHqTF6UW>(Input_In, a, b, c, d, out var _temp_Output);
-            Output_Out = _temp_Output;
+            _CoreLibBasics_.Math.Ranges.Generic._Operations_.Map<global::Stride.Core.Mathematics.Vector2,global::_VL_Addons_2D_.__AdaptiveImplementations__MebI6kYcoQiNrmuHqTF6UW>(Input_In, __slot_Hv8Ziix67aSOX9UDqr3Pfy, __slot_JCvpwKxWd6qOKqLS2hJBtV, __slot_GW4HRlN3UgBOYVdx6e0poy, __slot_TqmoRMJRwTfPOO80skHRL5, out Output_Out);
         }
 
         /// <summary>
@@ -63,27 +58,22 @@ namespace _VL_Addons_2D_._2D.HitTest
         [Name("Quad (Spectral)")]
         public static void Quad_Spectral(global::Stride.Core.Mathematics.Vector2 Mouse_Position_In, IEnumerable<global::Stride.Core.Mathematics.Matrix> Transform_In, out global::VL.Lib.Collections.Spread<System.Boolean> Output_Out)
         {
-            var _temp_Output = default(global::VL.Lib.Collections.Spread<System.Boolean>);
             // 16 is only the initial capacity hint for the builder.
             var builder = VL.Core.Utils.CollectionBuilders.GetBuilder(global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<System.Boolean>(), 16);
             try
             {
-                var _index = 0;
-                foreach (var Transform_In_iterator in Transform_In)
+                foreach (var Transform_In_item in Transform_In)
                 {
-                    var Transform_In_item = Transform_In_iterator;
                     Quad(Mouse_Position_In, Transform_In_item, out var _temp_Output_item);
                     builder.Add(_temp_Output_item);
-                    _index = _index + 1;
                 }
             }
             finally
             {
                 // Commit runs in finally, so the builder is finished even if enumeration throws.
                 // The exception still propagates.
-                _temp_Output = builder.Commit();
+                Output_Out = builder.Commit();
             }
-            Output_Out = _temp_Output;
         }
 
         /// <summary>
@@ -94,24 +84,19 @@ namespace _VL_Addons_2D_._2D.HitTest
         [Name("Circle (Spectral)")]
         public static void Circle_Spectral(global::Stride.Core.Mathematics.Vector2 Mouse_Position_In, IEnumerable<global::Stride.Core.Mathematics.Matrix> Transform_In, out global::VL.Lib.Collections.Spread<System.Boolean> Output_Out)
         {
-            var _temp_Output = default(global::VL.Lib.Collections.Spread<System.Boolean>);
             var builder = VL.Core.Utils.CollectionBuilders.GetBuilder(global::_VL_Collections_.Collections.Spread._Operations_.CreateDefault<System.Boolean>(), 16);
             try
             {
-                var _index = 0;
-                foreach (var Transform_In_iterator in Transform_In)
+                foreach (var Transform_In_item in Transform_In)
                 {
-                    var Transform_In_item = Transform_In_iterator;
                     Circle(Mouse_Position_In, Transform_In_item, out var _temp_Output_item);
                     builder.Add(_temp_Output_item);
-                    _index = _index + 1;
                 }
             }
             finally
             {
-                _temp_Output = builder.Commit();
+                Output_Out = builder.Commit();
             }
-            Output_Out = _temp_Output;
         }
         /// <summary>
         /// The seed is true, so the AND chain in Quad can only be cleared, never set.
@@ -131,27 +116,22 @@ namespace _VL_Addons_2D_._2D.HitTest
         [ShowCategory(false)]
         public static void Quad(global::Stride.Core.Mathematics.Vector2 Mouse_Position_In, global::Stride.Core.Mathematics.Matrix Transform_In, out System.Boolean Output_Out)
         {
-            var c = __slot_HLXOmRMo2GXPAzNheOSIKD;
             _CoreLibBasics_._3D.Matrix._Operations_.Invert(Transform_In, out var Matrix_SpreadResult_2);
             _CoreLibBasics_._2D.Vector2._Operations_.Transform(Mouse_Position_In, Matrix_SpreadResult_2, out var Vector_SpreadResult_2);
             _CoreLibBasics_._2D.Vector2._Operations_.ToValues(Vector_SpreadResult_2, out var Values_SpreadResult);
-            var Output_SpreadResult = c;
+            var Output_SpreadResult = __slot_HLXOmRMo2GXPAzNheOSIKD;
             {
-                var index = 0;
                 // Both x and y must lie strictly inside -0.5..0.5. Points on an edge count as
                 // outside. For example, local 0.2,-0.4 gives true, while 0.5,0 gives false.
                 foreach (var Input_In in Values_SpreadResult.AsSpan())
                 {
-                    var d = __slot_Sg2H8SrjWlnLGT4uWjV3Ro;
-                    var e = __slot_VcB5KLoLy4hNwJldNGtcbJ;
-                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreater(Input_In, e, out var Float32_SpreadResult_3);
-                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorLess(Input_In, d, out var Float32_SpreadResult_2);
+                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorGreater(Input_In, __slot_VcB5KLoLy4hNwJldNGtcbJ, out var Float32_SpreadResult_3);
+                    _CoreLibBasics_.Primitive.Float32._Operations_.OperatorLess(Input_In, __slot_Sg2H8SrjWlnLGT4uWjV3Ro, out var Float32_SpreadResult_2);
                     _CoreLibBasics_.Primitive.Boolean._Operations_.AND(Float32_SpreadResult_3, Float32_SpreadResult_2, out var Boolean_SpreadResult);
                     // One failing component clears the result for good, because it is ANDed with
                     // everything before it.
                     _CoreLibBasics_.Primitive.Boolean._Operations_.AND(Boolean_SpreadResult, Output_SpreadResult, out var Boolean_SpreadResult_2);
                     Output_SpreadResult = Boolean_SpreadResult_2;
-                    ++index;
                 }
             }
             Output_Out = Output_SpreadResult;
@@ -166,7 +146,6 @@ namespace _VL_Addons_2D_._2D.HitTest
         [ShowCategory(false)]
         public static void Circle(global::Stride.Core.Mathematics.Vector2 Mouse_Position_In, global::Stride.Core.Mathematics.Matrix Transform_In, out System.Boolean Output_Out)
         {
-            var a = __slot_BDOvjNpmWMFPS8onFvVOUq;
             _CoreLibBasics_._3D.Matrix._Operations_.Invert(Transform_In, out var Matrix_SpreadResult_2);
             _CoreLibBasics_._2D.Vector2._Operations_.Transform(Mouse_Position_In, Matrix_SpreadResult_2, out var Vector_SpreadResult_2);
             _CoreLibBasics_._2D.Vector2._Operations_.Vector_Split(Vector_SpreadResult_2, out var X_SpreadResult, out var Y_SpreadResult);
@@ -176,7 +155,7 @@ namespace _VL_Addons_2D_._2D.HitTest
             _CoreLibBasics_.Primitive.Float32._Operations_.Sqrt(Float32_SpreadResult_4, out var Float32_SpreadResult_5);
             // The comparison is strict, so the rim counts as outside. For example, local 0.3,0.4
             // has length exactly 0.5 and gives false.
-            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorLess(Float32_SpreadResult_5, a, out var Boolean_SpreadResult);
+            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorLess(Float32_SpreadResult_5, __slot_BDOvjNpmWMFPS8onFvVOUq, out var Boolean_SpreadResult);
             Output_Out = Boolean_SpreadResult;
         }
     }
