@@ -27,9 +27,7 @@ public static class _Operations_
         // Example with the defaults: 2/3840 * 512 ≈ 0.2667 and 2/2160 * 512 ≈ 0.474. A zero
         // resolution component divides by zero.
         _CoreLibBasics_._2D.Vector2._Operations_.OperatorMultiply(unitPerPixel, Size_In, out scale);
-        Stride.Core.Mathematics.Matrix result;
-        _CoreLibBasics_._2D.Transform._Operations_.Scale(Input_In, scale, out result);
-        Output_Out = result;
+        _CoreLibBasics_._2D.Transform._Operations_.Scale(Input_In, scale, out Output_Out);
         Size_Out = scale;
     }
 
@@ -44,9 +42,7 @@ public static class _Operations_
         _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(__slot_LeAWHG7XbgdNDBRl1hFvUI, Resolution_In, out unitPerPixel);
         Stride.Core.Mathematics.Vector2 translation;
         _CoreLibBasics_._2D.Vector2._Operations_.OperatorMultiply(unitPerPixel, Position_In, out translation);
-        Stride.Core.Mathematics.Matrix result;
-        _CoreLibBasics_._2D.Transform._Operations_.Translate(Input_In, translation, out result);
-        Output_Out = result;
+        _CoreLibBasics_._2D.Transform._Operations_.Translate(Input_In, translation, out Output_Out);
         Translation_Out = translation;
     }
 
@@ -79,14 +75,13 @@ public static class _Operations_
         float columnOffset = __slot_HBgi6eCZ5RuNXtBleYzQc0;
         float columnDivisor = __slot_J6WpuBCCGNVM15TBoMdjQW;
         float columnBase = __slot_SCv3UoJEb1ZMYwcFwCUayH;
-        Stride.Core.Mathematics.Vector2 sheetSize = Sheet_Size_In;
         Stride.Core.Mathematics.Vector2 spriteScale;
-        _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(Sprite_Size_In, sheetSize, out spriteScale);
+        _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(Sprite_Size_In, Sheet_Size_In, out spriteScale);
         Stride.Core.Mathematics.Vector2 gridSize;
         // Cell counts per axis; with the defaults 2048/128 = 16 columns and 1280/128 = 10 rows.
         // Counts stay fractional if the sheet is not an exact multiple of the sprite size, and a
         // zero sprite size makes them infinite.
-        _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(sheetSize, Sprite_Size_In, out gridSize);
+        _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(Sheet_Size_In, Sprite_Size_In, out gridSize);
         float columns;
         float rows;
         _CoreLibBasics_._2D.Vector2._Operations_.Vector_Split(gridSize, out columns, out rows);
@@ -143,10 +138,8 @@ public static class _Operations_
         _CoreLibBasics_._2D.Transform._Operations_.Scale(__v_EMb6K8JKnBrNxIbdfV5UMW, spriteScale, out scaleMatrix);
         Stride.Core.Mathematics.Matrix translateMatrix;
         _CoreLibBasics_._2D.Transform._Operations_.Translate(__v_VEreShH6jXkL2sdTXZJnbf, translation, out translateMatrix);
-        Stride.Core.Mathematics.Matrix result;
         // Scale comes before translate so the offset is not shrunk by the sprite scale. Swapping
         // the operands would scale the translation as well.
-        _CoreLibBasics_._3D.Matrix._Operations_.OperatorMultiply(scaleMatrix, translateMatrix, out result);
-        Output_Out = result;
+        _CoreLibBasics_._3D.Matrix._Operations_.OperatorMultiply(scaleMatrix, translateMatrix, out Output_Out);
     }
 }
