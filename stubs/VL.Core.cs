@@ -16,27 +16,22 @@ namespace VL.Core
     }
 
     /// <summary>
-    /// Where a node lives: the definition it was made from and the context it was made in.
-    /// The host makes mutable contexts only.
+    /// Where a node lives. Nothing here reads a context's definition or parent, so none is kept;
+    /// the host makes mutable contexts only.
     /// </summary>
     public sealed class NodeContext
     {
-        public static NodeContext CurrentRoot { get; } = new NodeContext(null, null);
+        public static NodeContext CurrentRoot { get; } = new NodeContext();
 
-        private readonly NodeContext parent;
-        private readonly string id;
-
-        private NodeContext(NodeContext parent, string id)
+        private NodeContext()
         {
-            this.parent = parent;
-            this.id = id;
         }
 
         public bool IsImmutable => false;
 
-        public NodeContext WithDefinitionId(string documentId, string definitionId) => new NodeContext(parent, documentId + "/" + definitionId);
+        public NodeContext WithDefinitionId(string documentId, string definitionId) => new NodeContext();
 
-        public NodeContext CreateSubContext(string documentId, string persistentId) => new NodeContext(this, documentId + "/" + persistentId);
+        public NodeContext CreateSubContext(string documentId, string persistentId) => new NodeContext();
     }
 
     public sealed class AppHost
